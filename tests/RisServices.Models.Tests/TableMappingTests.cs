@@ -123,7 +123,7 @@ namespace RisServices.Models.Tests
             Assert.Equal("LastName", Assert.Single(Assert.Single(results).MemberNames));
 
             person.LastName = "Jones";
-            Assert.True(Validator.TryValidateObject(person, new ValidationContext(person), results = new List<ValidationResult>(), true));
+            Assert.True(Validator.TryValidateObject(person, new ValidationContext(person), null, true));
 
             person.LastName = null;
             using (var context = new RisContext(connection))
