@@ -104,8 +104,9 @@ namespace RisServices.Models.Tests
             {
                 foreach (var row in rows)
                 {
-                    var key = context.Entry(row).Metadata.FindPrimaryKey().Properties[0].PropertyInfo.GetValue(row);
+                    var key = context.Model.FindEntityType(row.GetType()).FindPrimaryKey().Properties[0].PropertyInfo.GetValue(row);
                     var read = context.Find(row.GetType(), key);
+                    Assert.NotSame(row, read);
                     foreach (var property in row.GetType().GetProperties())
                     {
                         Assert.Equal(property.GetValue(row), property.GetValue(read));
