@@ -23,7 +23,7 @@ namespace RisServices.Models
         public string FirstNameOfPatient { get; set; }
         public string LastNameOfPatient { get; set; }
 
-        // Aditional Study Deta (optional)
+        // Additional Study Data (optional)
         public List<string> StudyDescriptions { get; set; }
 
         public long WasLockedByPersonKey { get; set; }
